@@ -1,0 +1,38 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class OpeningSceneClicked : MonoBehaviour {
+
+
+    private float runed;
+    private float roo;
+    public void Start()
+    {
+        PlayerPrefs.SetFloat("RunOnce", 1);
+        runed = PlayerPrefs.GetFloat("RunOnce");
+    }
+
+    public void Clicked()
+    {
+        SceneManager.LoadScene("MainMenu");
+    }
+
+    public void Update()
+    {
+        if (roo < 9)
+        {
+            runed = 1;
+            PlayerPrefs.SetFloat("RunOnce", runed);
+        }
+
+        if (runed > 1)
+        {
+            PlayerPrefs.SetFloat("RunedOnce", 10);
+        }
+
+        roo = PlayerPrefs.GetFloat("RunedOnce");
+
+    }
+            
+	
+}

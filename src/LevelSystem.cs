@@ -157,6 +157,11 @@ public class LevelSystem : MonoBehaviour {
     }
 
 
+    public void Level1Clicked()
+    {
+        SceneManager.LoadScene("Level01");
+    }
+
     public void Level2Clicked()
     {
         if (level2Possible)

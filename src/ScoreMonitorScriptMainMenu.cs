@@ -37,7 +37,7 @@ public class ScoreMonitorScriptMainMenu : MonoBehaviour {
         lv7 = PlayerPrefs.GetFloat("scoreForLevel7");
         lv8 = PlayerPrefs.GetFloat("scoreForLevel8");
         lv9 = PlayerPrefs.GetFloat("scoreForLevel9");
-        lv10 = PlayerPrefs.GetFloat("scoreForLevel0");
+        lv10 = PlayerPrefs.GetFloat("scoreForLevel10");
     }
 	
 	// Update is called once per frame

@@ -21,7 +21,7 @@ public static class Program
         PlayerController player = Find<PlayerController>("Player");
         Play("hold right", () => { CrossPlatformInputManager.SetAxis("Horizontal", 1); player.RightArrowClicked(); }, 30);
         Play("take mana twice", () => TakeMana(1, 2));
-        Play("dash", player.DashClicked, 0);
+        Play("dash, before the next frame", player.DashClicked, 0);
         Play("take mana five times", () => TakeMana(3, 7));
         Play("shield", player.ShieldClicked);
         Play("touch the spike with the shield", TouchSpike);

@@ -24,13 +24,13 @@ public static class Program
         Play("dash, before the next frame", player.DashClicked, 0);
         Play("take mana five times", () => TakeMana(3, 7));
         Play("shield", player.ShieldClicked);
-        Play("touch the spike with the shield", TouchSpike);
+        Play("touch the spike with the shield", () => Touch("Spike"));
         Play("pause", () => Pause(true), 50);
         Play("resume", () => Pause(false), 50);
         Play("reach the end", () => { Find<ScoreScript>("Score").LevelFinished(); Find<LevelSystem>("LevelSystem").Level1Finished(); }, 50);
         Play("back to the level select", () => { Pause(true); Find<PauseMenuScript>("PauseMenu").MainMenuClicked(); });
         Play("level 1 again", () => Find<LevelSystem>("LevelSystem").Level1Clicked());
-        Play("touch the spike without the shield", TouchSpike);
+        Play("touch the spike without the shield", () => Touch("Spike"));
     }
 
     static T Find<T>(string name) where T : Component
@@ -43,15 +43,16 @@ public static class Program
         return GameObject.Find(name).GetComponent<Text>().text;
     }
 
+    // The player's collider enters the named object's trigger.
+    static void Touch(string name)
+    {
+        GameObject.Find(name).SendMessage("OnTriggerEnter2D", Find<Collider2D>("Player"));
+    }
+
     static void TakeMana(int first, int last)
     {
         for (int n = first; n <= last; n++)
-            GameObject.Find("Mana" + n).SendMessage("OnTriggerEnter2D", Find<Collider2D>("Player"));
-    }
-
-    static void TouchSpike()
-    {
-        GameObject.Find("Spike").SendMessage("OnTriggerEnter2D", Find<Collider2D>("Player"));
+            Touch("Mana" + n);
     }
 
     // The pause menu's buttons call both scripts.

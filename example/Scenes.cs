@@ -34,6 +34,7 @@ public static class Scenes
             LevelSelect();
         if (scene == "Level01")
             Level();
+        Engine.Loaded();
     }
 
     static void LevelSelect()

@@ -19,8 +19,8 @@ public class LanternTurnOff : MonoBehaviour {
         if(collision.CompareTag("Player"))
         {
             inside = true;
+            lanter.SetActive(false);
         }
-        lanter.SetActive(false);
     }
 
 }

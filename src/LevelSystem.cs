@@ -37,6 +37,7 @@ public class LevelSystem : MonoBehaviour {
     {
 
         DontDestroyOnLoad(this);
+        SceneManager.sceneLoaded += (scene, mode) => Start();
     }
     void Start() {
 
@@ -113,47 +114,47 @@ public class LevelSystem : MonoBehaviour {
     public void Level1Finished()
     {
        
-        PlayerPrefs.SetFloat("levelFinishedCount", 1);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 1));
     }
     public void Level2Finished()
     {
        
-        PlayerPrefs.SetFloat("levelFinishedCount", 2f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 2f));
     }
     public void Level3Finished()
     {
        
-        PlayerPrefs.SetFloat("levelFinishedCount", 3f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 3f));
     }
     public void Level4Finished()
     {
         
-        PlayerPrefs.SetFloat("levelFinishedCount", 4f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 4f));
     }
     public void Level5Finished()
     {
        
-        PlayerPrefs.SetFloat("levelFinishedCount", 5f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 5f));
     }
     public void Level6Finished()
     {
-        PlayerPrefs.SetFloat("levelFinishedCount", 6f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 6f));
     }
     public void Level7Finished()
     {
-        PlayerPrefs.SetFloat("levelFinishedCount", 7f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 7f));
     }
     public void Level8Finished()
     {
-        PlayerPrefs.SetFloat("levelFinishedCount", 8f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 8f));
     }
     public void Level9Finished()
     {
-        PlayerPrefs.SetFloat("levelFinishedCount", 9f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 9f));
     }
     public void Level10Finished()
     {
-        PlayerPrefs.SetFloat("levelFinishedCount", 10f);
+        PlayerPrefs.SetFloat("levelFinishedCount", Mathf.Max(PlayerPrefs.GetFloat("levelFinishedCount"), 10f));
     }
 
 

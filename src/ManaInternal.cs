@@ -58,7 +58,7 @@ public class ManaInternal : MonoBehaviour {
 
     public void ManaCollected()
     {
-        manaCount = manaCount + 10;
+        manaCount = Mathf.Min(manaCount + 10, maxManaCount);
     }
 
     public void ShieldClicked()

@@ -125,6 +125,10 @@ public class PlayerController : MonoBehaviour {
             {
                 rb.velocity = new Vector2(6, rb.velocity.y);
             }
+            if (rb.velocity.x < -6)
+            {
+                rb.velocity = new Vector2(-6, rb.velocity.y);
+            }
 
         }
         else

@@ -93,8 +93,11 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
-    public void RunsRightCappedAt6AndJumps()
+    public void RunsCappedAt6BothWaysAndJumps()
     {
+        CrossPlatformInputManager.SetAxis("Horizontal", -1);
+        Engine.Step();
+        Assert.Equal(-6f, body.velocity.x);
         HoldRight();
         Assert.Equal(6f, body.velocity.x);
         Assert.True(Find<AudioSource>("RunAudioAudio").isPlaying);

@@ -66,16 +66,24 @@ public class MenuTests : SceneTest
     {
         Scenes.Load("MainMenu2");
         Engine.Step();
-        Find<LevelSystem>("LevelSystem").Level1Clicked();
+        LevelSystem levels = Find<LevelSystem>("LevelSystem");
+        levels.Level1Clicked();
         Scenes.Follow();
         Engine.Step();
 
-        Find<LevelSystem>("LevelSystem").Level1Finished();
+        levels.Level1Finished();
         Find<PauseMenuScript>("PauseMenu").MainMenuClicked();
         Scenes.Follow();
         Engine.Step();
         Assert.False(Shown("Lock2"));
         Assert.True(Shown("Lock3"));
+        // The level select kept from the first visit reads the progress again.
+        levels.Level2Clicked();
+        Assert.Equal("Level02", Scene);
+
+        levels.Level5Finished();
+        levels.Level1Finished();
+        Assert.Equal(5f, PlayerPrefs.GetFloat("levelFinishedCount"));
     }
 
     [Fact]

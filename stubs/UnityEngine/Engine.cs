@@ -1,6 +1,7 @@
 /*
  * Stand-in for the Unity engine's player loop, the stand-in's own class and no Unity API: it holds
- * the scene's objects and, for the host, runs frames with Step and clears everything with Reset.
+ * the scene's objects and, for the host, runs frames with Step, sends sceneLoaded with Loaded once it
+ * has built a loaded scene, and clears everything with Reset.
  * A frame: Start once for every script not yet started, FixedUpdate (only while Time.timeScale > 0),
  * Update, the coroutines that are due, then the scaled time advances and due Destroys happen.
  */
@@ -9,6 +10,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -61,6 +63,11 @@ namespace UnityEngine
             destroys.Clear();
             time = 0;
             Time.timeScale = 1f;
+        }
+
+        public static void Loaded()
+        {
+            SceneManager.Loaded();
         }
 
         static List<MonoBehaviour> Scripts()

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Unity engine's value types and static services that the scripts use: Vector2,
- * Vector3, Quaternion, Time, PlayerPrefs (in memory), Application and SceneManager.
+ * Vector3, Quaternion, Mathf, Time, PlayerPrefs (in memory), Application and SceneManager.
  */
 using System;
 using System.Collections.Generic;
@@ -48,6 +48,19 @@ namespace UnityEngine
         public static Quaternion identity => new Quaternion();
     }
 
+    public static class Mathf
+    {
+        public static float Max(float a, float b)
+        {
+            return Math.Max(a, b);
+        }
+
+        public static float Min(float a, float b)
+        {
+            return Math.Min(a, b);
+        }
+    }
+
     public static class Time
     {
         public static float timeScale = 1f;
@@ -93,9 +106,22 @@ namespace UnityEngine.SceneManagement
         public string name { get; internal set; }
     }
 
+    public enum LoadSceneMode
+    {
+        Single
+    }
+
     public static class SceneManager
     {
         static string activeScene = "";
+
+        // Raised through Engine.Loaded once the host has built the loaded scene.
+        public static event Action<Scene, LoadSceneMode> sceneLoaded;
+
+        internal static void Loaded()
+        {
+            sceneLoaded?.Invoke(GetActiveScene(), LoadSceneMode.Single);
+        }
 
         public static Scene GetActiveScene()
         {

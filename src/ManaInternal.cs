@@ -28,7 +28,7 @@ public class ManaInternal : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		manaBar.fillAmount = manaCount / maxManaCount;
-        manaText.text = manaCount + $"{"%"}";
+        manaText.text = manaCount + "%";
 
         if(manaCount >= 20)
         {

@@ -5,7 +5,7 @@ public class OpeningSceneClicked : MonoBehaviour {
 
 
     private float runed;
-    private float roo;
+    private float runedOnce;
     public void Start()
     {
         PlayerPrefs.SetFloat("RunOnce", 1);
@@ -19,7 +19,7 @@ public class OpeningSceneClicked : MonoBehaviour {
 
     public void Update()
     {
-        if (roo < 9)
+        if (runedOnce < 9)
         {
             runed = 1;
             PlayerPrefs.SetFloat("RunOnce", runed);
@@ -30,7 +30,7 @@ public class OpeningSceneClicked : MonoBehaviour {
             PlayerPrefs.SetFloat("RunedOnce", 10);
         }
 
-        roo = PlayerPrefs.GetFloat("RunedOnce");
+        runedOnce = PlayerPrefs.GetFloat("RunedOnce");
 
     }
             
